@@ -1,0 +1,1 @@
+<%@ Page Language="C#" AutoEventWireup="false" Inherits="DataMatrixStreamCS.IDAutomationStreamingDataMatrix" %><%@ Register TagPrefix="idautomation" Namespace="IDAutomation.DataMatrixServerControl" Assembly="BarcodeControlStubs" %><idautomation:DataMatrixBarcode id="DataMatrixBarcode1" runat="server" />

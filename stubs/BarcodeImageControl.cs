@@ -52,7 +52,8 @@ namespace BarcodeControlStubs
 				data = Regex.Replace(data, "~d([0-9]{3})", m => ((char) int.Parse(m.Groups[1].Value)).ToString());
 			}
 			BitMatrix matrix = data.Length > 0 ? this.EncodeSymbol(data) : new BitMatrix(1, 1);
-			double moduleInches = Number(this.XDimensionMILS, 0) > 0 ? Number(this.XDimensionMILS, 0) / 1000 : Number(this.XDimensionCM, 0.06) / 2.54;
+			double mils = Number(this.XDimensionMILS, 0);
+			double moduleInches = mils > 0 ? mils / 1000 : Number(this.XDimensionCM, 0.06) / 2.54;
 			int module = Math.Max(1, (int) Math.Round(moduleInches * dpi));
 			int leftMargin = (int) Math.Round(Number(this.LeftMarginCM, 0) / 2.54 * dpi);
 			int topMargin = (int) Math.Round(Number(this.TopMarginCM, 0) / 2.54 * dpi);

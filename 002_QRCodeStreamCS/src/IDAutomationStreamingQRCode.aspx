@@ -1,0 +1,1 @@
+<%@ Page Language="C#" AutoEventWireup="false" Inherits="QRCodeStreamCS.IDAutomationStreamingQRCode" %><%@ Register TagPrefix="idautomation" Namespace="IDAutomation.QRCodeServerControl" Assembly="BarcodeControlStubs" %><idautomation:QRCodeBarcode id="QRCodeBarcode1" runat="server" />

@@ -68,6 +68,9 @@ namespace BarcodeControlStubs
 					below = Measure(g, this.CaptionBelow, this.CaptionFontBelow);
 				}
 			}
+			// The top margin also keeps each caption clear of the symbol.
+			above.Height += above.Height > 0 ? topMargin : 0;
+			below.Height += below.Height > 0 ? topMargin : 0;
 			int symbolWidth = matrix.Width * module;
 			int symbolHeight = matrix.Height * module;
 			int innerWidth = Math.Max(symbolWidth, Math.Max(above.Width, below.Width));
@@ -90,7 +93,7 @@ namespace BarcodeControlStubs
 						}
 					}
 				}
-				DrawCaption(g, this.CaptionBelow, this.CaptionFontBelow, this.CaptionBottomColor, this.CaptionBottomAlignment, new Rectangle(leftMargin, top + symbolHeight, innerWidth, below.Height));
+				DrawCaption(g, this.CaptionBelow, this.CaptionFontBelow, this.CaptionBottomColor, this.CaptionBottomAlignment, new Rectangle(leftMargin, top + symbolHeight + topMargin, innerWidth, below.Height));
 			}
 			image.RotateFlip(new RotateFlipType[] { RotateFlipType.RotateNoneFlipNone, RotateFlipType.Rotate90FlipNone, RotateFlipType.Rotate180FlipNone, RotateFlipType.Rotate270FlipNone }[this.QuarterTurns]);
 			if (!this.OneBitPerPixelImage)

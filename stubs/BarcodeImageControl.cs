@@ -69,12 +69,12 @@ namespace BarcodeControlStubs
 				}
 			}
 			// The top margin also keeps each caption clear of the symbol.
-			above.Height += above.Height > 0 ? topMargin : 0;
-			below.Height += below.Height > 0 ? topMargin : 0;
+			int gapAbove = above.Height > 0 ? topMargin : 0;
+			int gapBelow = below.Height > 0 ? topMargin : 0;
 			int symbolWidth = matrix.Width * module;
 			int symbolHeight = matrix.Height * module;
 			int innerWidth = Math.Max(symbolWidth, Math.Max(above.Width, below.Width));
-			Bitmap image = new Bitmap(innerWidth + 2 * leftMargin, above.Height + symbolHeight + below.Height + 2 * topMargin);
+			Bitmap image = new Bitmap(innerWidth + 2 * leftMargin, above.Height + gapAbove + symbolHeight + gapBelow + below.Height + 2 * topMargin);
 			image.SetResolution(dpi, dpi);
 			using (Graphics g = Graphics.FromImage(image))
 			using (Brush bars = new SolidBrush(this.ForeColor.IsEmpty ? Color.Black : this.ForeColor))
@@ -82,7 +82,7 @@ namespace BarcodeControlStubs
 				g.Clear(this.BackColor.IsEmpty ? Color.White : this.BackColor);
 				DrawCaption(g, this.CaptionAbove, this.CaptionFontAbove, this.CaptionTopColor, this.CaptionTopAlignment, new Rectangle(leftMargin, topMargin, innerWidth, above.Height));
 				int left = leftMargin + (innerWidth - symbolWidth) / 2;
-				int top = topMargin + above.Height;
+				int top = topMargin + above.Height + gapAbove;
 				for (int y = 0; y < matrix.Height; y++)
 				{
 					for (int x = 0; x < matrix.Width; x++)
@@ -93,7 +93,7 @@ namespace BarcodeControlStubs
 						}
 					}
 				}
-				DrawCaption(g, this.CaptionBelow, this.CaptionFontBelow, this.CaptionBottomColor, this.CaptionBottomAlignment, new Rectangle(leftMargin, top + symbolHeight + topMargin, innerWidth, below.Height));
+				DrawCaption(g, this.CaptionBelow, this.CaptionFontBelow, this.CaptionBottomColor, this.CaptionBottomAlignment, new Rectangle(leftMargin, top + symbolHeight + gapBelow, innerWidth, below.Height));
 			}
 			image.RotateFlip(new RotateFlipType[] { RotateFlipType.RotateNoneFlipNone, RotateFlipType.Rotate90FlipNone, RotateFlipType.Rotate180FlipNone, RotateFlipType.Rotate270FlipNone }[this.QuarterTurns]);
 			if (!this.OneBitPerPixelImage)

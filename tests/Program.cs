@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -23,6 +24,7 @@ static class Program
 			{
 				Expect(Decode(page, "D=Hello%20World&PFMT=1&CA=Top&CB=Bottom&O=90&I=1bmp", "image/bmp", BarcodeFormat.DATA_MATRIX).Text, "Hello World");
 				Expect(Decode(page, "D=Hello&FORMAT=gif", "image/gif", BarcodeFormat.DATA_MATRIX).Text, "Hello");
+				Expect(Fetch(page, "D=Hello&I=1bmp", "image/bmp").PixelFormat, PixelFormat.Format1bppIndexed);
 				Expect(Decode(page, "", "image/gif", BarcodeFormat.DATA_MATRIX).Text != "", true);
 				using (Bitmap image = Fetch(page, "D=12345&X=0.05&BC=Blue&BGC=Yellow&I=jpeg", "image/jpeg"))
 				{
@@ -67,6 +69,7 @@ static class Program
 				Expect(Decode(page, "D=Hello%20QR&ECL=H&V=5&CA=Top&CB=Bottom&O=180&I=1bmp", "image/bmp", BarcodeFormat.QR_CODE).Text, "Hello QR");
 				Expect(Decode(page, "D=HELLO123&MODE=A&BC=Red&I=jpeg", "image/jpeg", BarcodeFormat.QR_CODE).Text, "HELLO123");
 				Expect(Decode(page, "D=Hello&FORMAT=gif", "image/gif", BarcodeFormat.QR_CODE).Text, "Hello");
+				Expect(Fetch(page, "D=Hello&FORMAT=1bmp", "image/bmp").PixelFormat, PixelFormat.Format1bppIndexed);
 			});
 			Test("QR Code: ECL sets the level and V the module count, AUTO the smallest", () =>
 			{

@@ -642,7 +642,7 @@ namespace DataMatrixStreamCS
 					MemoryStream stream1 = new MemoryStream();
 
 					//make sure the return image is a bitmap
-					Bitmap barimage = new Bitmap((System.Drawing.Image) this.DataMatrixBarcode1.GetBitmapImageForBinaryStream());
+					Bitmap barimage = (Bitmap) this.DataMatrixBarcode1.GetBitmapImageForBinaryStream();
 
 					//Set the response type to a .bmp file
 					Response.ContentType = "image/bmp";
@@ -701,7 +701,7 @@ namespace DataMatrixStreamCS
 					MemoryStream stream1 = new MemoryStream();
 
 					//make sure the return image is a bitmap
-					Bitmap barimage = new Bitmap((System.Drawing.Image) this.DataMatrixBarcode1.GetBitmapImageForBinaryStream());
+					Bitmap barimage = (Bitmap) this.DataMatrixBarcode1.GetBitmapImageForBinaryStream();
 
 					//Set the response type to a .bmp file
 					Response.ContentType = "image/bmp";

@@ -485,7 +485,7 @@ namespace QRCodeStreamCS{
 				{
 					this.QRCodeBarcode1.OneBitPerPixelImage=true; 
 					System.IO.MemoryStream ms=new System.IO.MemoryStream(); 
-					Bitmap b=new Bitmap(this.QRCodeBarcode1.GetBitmapImageForBinaryStream()); 
+					Bitmap b=(Bitmap)this.QRCodeBarcode1.GetBitmapImageForBinaryStream(); 
 
 					Response.ContentType = "image/bmp";  
 
@@ -518,7 +518,7 @@ namespace QRCodeStreamCS{
 				{
 					this.QRCodeBarcode1.OneBitPerPixelImage=true; 
 					System.IO.MemoryStream ms=new System.IO.MemoryStream(); 
-					Bitmap b=new Bitmap(this.QRCodeBarcode1.GetBitmapImageForBinaryStream()); 
+					Bitmap b=(Bitmap)this.QRCodeBarcode1.GetBitmapImageForBinaryStream(); 
 
 					Response.ContentType = "image/bmp";  
 

@@ -630,7 +630,7 @@ namespace DataMatrixStreamCS
 					Response.ContentType = "image/jpeg";
 
 					//Save the barcode image to the output stream
-					((System.Drawing.Image) this.DataMatrixBarcode1.GetBitmapImageForBinaryStream()).Save(Response.OutputStream, System.Drawing.Imaging.ImageFormat.Jpeg);
+					((System.Drawing.Image) this.DataMatrixBarcode1.GetBitmapImageForBinaryStream()).Save(Response.OutputStream, Array.Find(ICI, codec => codec.MimeType == "image/jpeg"), EP_JPG);
 
 				}
 				else if (FORMATtype.Equals("1bmp") || FORMATtype.Equals("1BMP"))
@@ -689,7 +689,7 @@ namespace DataMatrixStreamCS
 					Response.ContentType = "image/jpeg";
 
 					//Save the barcode image to the output stream
-					((System.Drawing.Image) this.DataMatrixBarcode1.GetBitmapImageForBinaryStream()).Save(Response.OutputStream, System.Drawing.Imaging.ImageFormat.Jpeg);
+					((System.Drawing.Image) this.DataMatrixBarcode1.GetBitmapImageForBinaryStream()).Save(Response.OutputStream, Array.Find(ICI, codec => codec.MimeType == "image/jpeg"), EP_JPG);
 
 				}
 				else if (IMGtype.Equals("1bmp") || IMGtype.Equals("1BMP"))

@@ -479,7 +479,7 @@ namespace QRCodeStreamCS{
 					p.Param[0]=qu; 
         
 					Response.ContentType = "image/jpeg";  
-					this.QRCodeBarcode1.GetBitmapImageForBinaryStream().Save(Response.OutputStream, System.Drawing.Imaging.ImageFormat.Jpeg); 
+					this.QRCodeBarcode1.GetBitmapImageForBinaryStream().Save(Response.OutputStream, Array.Find(cod, c => c.MimeType == "image/jpeg"), p); 
 				}
 				else if(R.Equals("1bmp") || R.Equals("1BMP"))
 				{
@@ -512,7 +512,7 @@ namespace QRCodeStreamCS{
 					p.Param[0]=qu; 
         
 					Response.ContentType = "image/jpeg";  
-					this.QRCodeBarcode1.GetBitmapImageForBinaryStream().Save(Response.OutputStream, System.Drawing.Imaging.ImageFormat.Jpeg); 
+					this.QRCodeBarcode1.GetBitmapImageForBinaryStream().Save(Response.OutputStream, Array.Find(cod, c => c.MimeType == "image/jpeg"), p); 
 				}
 				else if(F.Equals("1bmp") || F.Equals("1BMP"))
 				{

@@ -94,7 +94,7 @@ namespace QRCodeStreamCS{
 			if (""!=Request.Params.Get("V") && null!=Request.Params.Get("V"))
 			{
 			int V;
-			V=System.Convert.ToInt32(Request.Params.Get("V")); 
+			int.TryParse(Request.Params.Get("V"), out V); 
 			switch(V)
 			{
 				case 1:

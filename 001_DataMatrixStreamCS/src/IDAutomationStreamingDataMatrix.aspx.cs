@@ -630,7 +630,7 @@ namespace DataMatrixStreamCS
 					Response.ContentType = "image/jpeg";
 
 					//Save the barcode image to the output stream
-					((System.Drawing.Image) this.DataMatrixBarcode1.GetBitmapImageForBinaryStream()).Save(Response.OutputStream, Array.Find(ICI, codec => codec.MimeType == "image/jpeg"), EP_JPG);
+					this.DataMatrixBarcode1.GetBitmapImageForBinaryStream().Save(Response.OutputStream, Array.Find(ICI, codec => codec.MimeType == "image/jpeg"), EP_JPG);
 
 				}
 				else if (FORMATtype.Equals("1bmp") || FORMATtype.Equals("1BMP"))
@@ -642,7 +642,7 @@ namespace DataMatrixStreamCS
 					MemoryStream stream1 = new MemoryStream();
 
 					//make sure the return image is a bitmap
-					Bitmap barimage = (Bitmap) this.DataMatrixBarcode1.GetBitmapImageForBinaryStream();
+					Bitmap barimage = this.DataMatrixBarcode1.GetBitmapImageForBinaryStream();
 
 					//Set the response type to a .bmp file
 					Response.ContentType = "image/bmp";
@@ -661,7 +661,7 @@ namespace DataMatrixStreamCS
 					Response.ContentType = "image/gif";
 
 					//Save the barcode image to the output stream
-					((System.Drawing.Image) this.DataMatrixBarcode1.GetBitmapImageForBinaryStream()).Save(Response.OutputStream, System.Drawing.Imaging.ImageFormat.Gif);
+					this.DataMatrixBarcode1.GetBitmapImageForBinaryStream().Save(Response.OutputStream, System.Drawing.Imaging.ImageFormat.Gif);
 				}
 				return;
 			}
@@ -689,7 +689,7 @@ namespace DataMatrixStreamCS
 					Response.ContentType = "image/jpeg";
 
 					//Save the barcode image to the output stream
-					((System.Drawing.Image) this.DataMatrixBarcode1.GetBitmapImageForBinaryStream()).Save(Response.OutputStream, Array.Find(ICI, codec => codec.MimeType == "image/jpeg"), EP_JPG);
+					this.DataMatrixBarcode1.GetBitmapImageForBinaryStream().Save(Response.OutputStream, Array.Find(ICI, codec => codec.MimeType == "image/jpeg"), EP_JPG);
 
 				}
 				else if (IMGtype.Equals("1bmp") || IMGtype.Equals("1BMP"))
@@ -701,7 +701,7 @@ namespace DataMatrixStreamCS
 					MemoryStream stream1 = new MemoryStream();
 
 					//make sure the return image is a bitmap
-					Bitmap barimage = (Bitmap) this.DataMatrixBarcode1.GetBitmapImageForBinaryStream();
+					Bitmap barimage = this.DataMatrixBarcode1.GetBitmapImageForBinaryStream();
 
 					//Set the response type to a .bmp file
 					Response.ContentType = "image/bmp";
@@ -720,7 +720,7 @@ namespace DataMatrixStreamCS
 					Response.ContentType = "image/gif";
 
 					//Save the barcode image to the output stream
-					((System.Drawing.Image) this.DataMatrixBarcode1.GetBitmapImageForBinaryStream()).Save(Response.OutputStream, System.Drawing.Imaging.ImageFormat.Gif);
+					this.DataMatrixBarcode1.GetBitmapImageForBinaryStream().Save(Response.OutputStream, System.Drawing.Imaging.ImageFormat.Gif);
 				}
 			}
 
@@ -732,7 +732,7 @@ namespace DataMatrixStreamCS
 				Response.ContentType = "image/gif";
 
 				//Save the barcode image to the output stream
-				((System.Drawing.Image) this.DataMatrixBarcode1.GetBitmapImageForBinaryStream()).Save(Response.OutputStream, System.Drawing.Imaging.ImageFormat.Gif);
+				this.DataMatrixBarcode1.GetBitmapImageForBinaryStream().Save(Response.OutputStream, System.Drawing.Imaging.ImageFormat.Gif);
 			}
 			//------------------------------------------- END BARCODE CONFIGURATION QUERY STRING -----------------------------------------------------
 		}

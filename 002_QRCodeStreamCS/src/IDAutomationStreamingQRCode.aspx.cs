@@ -53,7 +53,7 @@ namespace QRCodeStreamCS{
 			if (""!=Request.Params.Get("ECL") && null!=Request.Params.Get("ECL"))
 			{
 				string eCL;
-				eCL = System.Convert.ToString(Request.Params.Get("ECL"));
+				eCL = Request.Params.Get("ECL");
             
 				switch(eCL)
 				{
@@ -75,7 +75,7 @@ namespace QRCodeStreamCS{
 			if (""!=Request.Params.Get("MODE") && null!=Request.Params.Get("MODE"))
 			{
 				string mODE;
-				mODE = System.Convert.ToString(Request.Params.Get("MODE"));
+				mODE = Request.Params.Get("MODE");
             
 				switch(mODE)
 				{
@@ -485,7 +485,7 @@ namespace QRCodeStreamCS{
 				{
 					this.QRCodeBarcode1.OneBitPerPixelImage=true; 
 					System.IO.MemoryStream ms=new System.IO.MemoryStream(); 
-					Bitmap b=(Bitmap)this.QRCodeBarcode1.GetBitmapImageForBinaryStream(); 
+					Bitmap b=this.QRCodeBarcode1.GetBitmapImageForBinaryStream(); 
 
 					Response.ContentType = "image/bmp";  
 
@@ -518,7 +518,7 @@ namespace QRCodeStreamCS{
 				{
 					this.QRCodeBarcode1.OneBitPerPixelImage=true; 
 					System.IO.MemoryStream ms=new System.IO.MemoryStream(); 
-					Bitmap b=(Bitmap)this.QRCodeBarcode1.GetBitmapImageForBinaryStream(); 
+					Bitmap b=this.QRCodeBarcode1.GetBitmapImageForBinaryStream(); 
 
 					Response.ContentType = "image/bmp";  
 

@@ -86,12 +86,12 @@ namespace DataMatrixStreamCS
 			}
 
 			//Get the Tilde option ( TRUE  or FALSE )
-			string tt;
+			string PT;
 			if (Request.Params.Get("PT") != "" &&
 				Request.Params.Get("PT") != null)
 			{
-				tt = Request.Params.Get("PT");
-				if (tt.Equals("Y")|(tt.Equals("Yes"))|(tt.Equals("True"))|(tt.Equals("TRUE"))|(tt.Equals("T"))|(tt.Equals("t"))|(tt.Equals("true"))|(tt.Equals("yes"))| (tt.Equals("y")))
+				PT = Request.Params.Get("PT");
+				if (PT.Equals("Y")|(PT.Equals("Yes"))|(PT.Equals("True"))|(PT.Equals("TRUE"))|(PT.Equals("T"))|(PT.Equals("t"))|(PT.Equals("true"))|(PT.Equals("yes"))| (PT.Equals("y")))
 				{
 					DataMatrixBarcode1.ApplyTilde = true;
 				}
@@ -623,8 +623,8 @@ namespace DataMatrixStreamCS
 
 					//Set the encoder compression parameters
 					EncoderParameters EP_JPG = new EncoderParameters(1);
-					EncoderParameter quality4 = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, (byte) 100);
-					EP_JPG.Param[0] = quality4;
+					EncoderParameter quality = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, (byte) 100);
+					EP_JPG.Param[0] = quality;
 
 					//Set the output stream content type
 					Response.ContentType = "image/jpeg";
@@ -682,8 +682,8 @@ namespace DataMatrixStreamCS
 
 					//Set the encoder compression parameters
 					EncoderParameters EP_JPG = new EncoderParameters(1);
-					EncoderParameter quality4 = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, (byte) 100);
-					EP_JPG.Param[0] = quality4;
+					EncoderParameter quality = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, (byte) 100);
+					EP_JPG.Param[0] = quality;
 
 					//Set the output stream content type
 					Response.ContentType = "image/jpeg";

@@ -52,10 +52,10 @@ namespace QRCodeStreamCS{
 			 
 			if (""!=Request.Params.Get("ECL") && null!=Request.Params.Get("ECL"))
 			{
-				string eCL;
-				eCL = Request.Params.Get("ECL");
+				string ecl;
+				ecl = Request.Params.Get("ECL");
             
-				switch(eCL)
+				switch(ecl)
 				{
 					case "L":
 						this.QRCodeBarcode1.ErrorCorrection = IDAutomation.QRCodeServerControl.QRCodeBarcode.ErrorCorrectionLevels.L; 
@@ -74,10 +74,10 @@ namespace QRCodeStreamCS{
 
 			if (""!=Request.Params.Get("MODE") && null!=Request.Params.Get("MODE"))
 			{
-				string mODE;
-				mODE = Request.Params.Get("MODE");
+				string mode;
+				mode = Request.Params.Get("MODE");
             
-				switch(mODE)
+				switch(mode)
 				{
 					case "N":
 						this.QRCodeBarcode1.EncodingMode = IDAutomation.QRCodeServerControl.QRCodeBarcode.EncodingModes.N; 
@@ -318,41 +318,41 @@ namespace QRCodeStreamCS{
 			}
 			if (""!=Request.Params.Get("CFS") && null!=Request.Params.Get("CFS"))
 			{
-				string S ="";
-				S=Request.Params.Get("CFS"); 
-				this.QRCodeBarcode1.CaptionFontAbove=new Font(this.QRCodeBarcode1.CaptionFontAbove.Name, Convert.ToSingle(S)); 
-				this.QRCodeBarcode1.CaptionFontBelow=new Font(this.QRCodeBarcode1.CaptionFontBelow.Name, Convert.ToSingle(S)); 
+				string CFSsize ="";
+				CFSsize=Request.Params.Get("CFS"); 
+				this.QRCodeBarcode1.CaptionFontAbove=new Font(this.QRCodeBarcode1.CaptionFontAbove.Name, Convert.ToSingle(CFSsize)); 
+				this.QRCodeBarcode1.CaptionFontBelow=new Font(this.QRCodeBarcode1.CaptionFontBelow.Name, Convert.ToSingle(CFSsize)); 
 			}
 			if (""!=Request.Params.Get("CaptionFontSize") && null!=Request.Params.Get("CaptionFontSize"))
 			{
-				string S ="";
-				S=Request.Params.Get("CaptionFontSize"); 
-				this.QRCodeBarcode1.CaptionFontAbove=new Font(this.QRCodeBarcode1.CaptionFontAbove.Name, Convert.ToSingle(S)); 
-				this.QRCodeBarcode1.CaptionFontBelow=new Font(this.QRCodeBarcode1.CaptionFontBelow.Name, Convert.ToSingle(S)); 
+				string CFSsize ="";
+				CFSsize=Request.Params.Get("CaptionFontSize"); 
+				this.QRCodeBarcode1.CaptionFontAbove=new Font(this.QRCodeBarcode1.CaptionFontAbove.Name, Convert.ToSingle(CFSsize)); 
+				this.QRCodeBarcode1.CaptionFontBelow=new Font(this.QRCodeBarcode1.CaptionFontBelow.Name, Convert.ToSingle(CFSsize)); 
 			}
 			if (""!=Request.Params.Get("CTS") && null!=Request.Params.Get("CTS"))
 			{
-				string S ="";
-				S=Request.Params.Get("CTS"); 
-				this.QRCodeBarcode1.CaptionFontAbove=new Font(this.QRCodeBarcode1.CaptionFontAbove.Name, Convert.ToSingle(S)); 
+				string CTSsize ="";
+				CTSsize=Request.Params.Get("CTS"); 
+				this.QRCodeBarcode1.CaptionFontAbove=new Font(this.QRCodeBarcode1.CaptionFontAbove.Name, Convert.ToSingle(CTSsize)); 
 			}
 			if (""!=Request.Params.Get("CaptionTopSize") && null!=Request.Params.Get("CaptionTopSize"))
 			{
-				string S ="";
-				S=Request.Params.Get("CaptionTopSize"); 
-				this.QRCodeBarcode1.CaptionFontAbove=new Font(this.QRCodeBarcode1.CaptionFontAbove.Name, Convert.ToSingle(S)); 
+				string CTSsize ="";
+				CTSsize=Request.Params.Get("CaptionTopSize"); 
+				this.QRCodeBarcode1.CaptionFontAbove=new Font(this.QRCodeBarcode1.CaptionFontAbove.Name, Convert.ToSingle(CTSsize)); 
 			}
 			if (""!=Request.Params.Get("CBS") && null!=Request.Params.Get("CBS"))
 			{
-				string S ="";
-				S=Request.Params.Get("CBS"); 
-				this.QRCodeBarcode1.CaptionFontBelow=new Font(this.QRCodeBarcode1.CaptionFontBelow.Name, Convert.ToSingle(S)); 
+				string CBSsize ="";
+				CBSsize=Request.Params.Get("CBS"); 
+				this.QRCodeBarcode1.CaptionFontBelow=new Font(this.QRCodeBarcode1.CaptionFontBelow.Name, Convert.ToSingle(CBSsize)); 
 			}
 			if (""!=Request.Params.Get("CaptionBottomSize") && null!=Request.Params.Get("CaptionBottomSize"))
 			{
-				string S ="";
-				S=Request.Params.Get("CaptionBottomSize"); 
-				this.QRCodeBarcode1.CaptionFontBelow=new Font(this.QRCodeBarcode1.CaptionFontBelow.Name, Convert.ToSingle(S)); 
+				string CBSsize ="";
+				CBSsize=Request.Params.Get("CaptionBottomSize"); 
+				this.QRCodeBarcode1.CaptionFontBelow=new Font(this.QRCodeBarcode1.CaptionFontBelow.Name, Convert.ToSingle(CBSsize)); 
 			}
 			if (""!=Request.Params.Get("CTA") && null!=Request.Params.Get("CTA"))
 			{
@@ -468,28 +468,28 @@ namespace QRCodeStreamCS{
 
 			if (""!=Request.Params.Get("FORMAT") && null!=Request.Params.Get("FORMAT"))
 			{
-				string R;
-				R=Request.Params.Get("FORMAT"); 
-				if(R.Equals("jpeg") || R.Equals("JPEG"))
+				string FORMATtype;
+				FORMATtype=Request.Params.Get("FORMAT"); 
+				if(FORMATtype.Equals("jpeg") || FORMATtype.Equals("JPEG"))
 				{       
 					this.QRCodeBarcode1.OneBitPerPixelImage = false; 
-					System.Drawing.Imaging.ImageCodecInfo [] cod=ImageCodecInfo.GetImageEncoders(); 
-					EncoderParameters p=new EncoderParameters(1);
-					EncoderParameter qu=new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, (byte)100);
-					p.Param[0]=qu; 
+					System.Drawing.Imaging.ImageCodecInfo [] ICI=ImageCodecInfo.GetImageEncoders(); 
+					EncoderParameters EP_JPG=new EncoderParameters(1);
+					EncoderParameter quality=new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, (byte)100);
+					EP_JPG.Param[0]=quality; 
         
 					Response.ContentType = "image/jpeg";  
-					this.QRCodeBarcode1.GetBitmapImageForBinaryStream().Save(Response.OutputStream, Array.Find(cod, c => c.MimeType == "image/jpeg"), p); 
+					this.QRCodeBarcode1.GetBitmapImageForBinaryStream().Save(Response.OutputStream, Array.Find(ICI, codec => codec.MimeType == "image/jpeg"), EP_JPG); 
 				}
-				else if(R.Equals("1bmp") || R.Equals("1BMP"))
+				else if(FORMATtype.Equals("1bmp") || FORMATtype.Equals("1BMP"))
 				{
 					this.QRCodeBarcode1.OneBitPerPixelImage=true; 
 					System.IO.MemoryStream ms=new System.IO.MemoryStream(); 
-					Bitmap b=this.QRCodeBarcode1.GetBitmapImageForBinaryStream(); 
+					Bitmap barimage=this.QRCodeBarcode1.GetBitmapImageForBinaryStream(); 
 
 					Response.ContentType = "image/bmp";  
 
-					b.Save(ms, System.Drawing.Imaging.ImageFormat.Bmp); 
+					barimage.Save(ms, System.Drawing.Imaging.ImageFormat.Bmp); 
 					ms.WriteTo(Response.OutputStream); 
 				}
 				else
@@ -501,28 +501,28 @@ namespace QRCodeStreamCS{
 			}
 			else if (""!=Request.Params.Get("I") && null!=Request.Params.Get("I"))
 			{
-				string F;
-				F=Request.Params.Get("I"); 
-				if(F.Equals("jpeg") || F.Equals("JPEG"))
+				string IMGtype;
+				IMGtype=Request.Params.Get("I"); 
+				if(IMGtype.Equals("jpeg") || IMGtype.Equals("JPEG"))
 				{       
 					this.QRCodeBarcode1.OneBitPerPixelImage = false; 
-					System.Drawing.Imaging.ImageCodecInfo [] cod=ImageCodecInfo.GetImageEncoders(); 
-					EncoderParameters p=new EncoderParameters(1);
-					EncoderParameter qu=new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, (byte)100);
-					p.Param[0]=qu; 
+					System.Drawing.Imaging.ImageCodecInfo [] ICI=ImageCodecInfo.GetImageEncoders(); 
+					EncoderParameters EP_JPG=new EncoderParameters(1);
+					EncoderParameter quality=new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, (byte)100);
+					EP_JPG.Param[0]=quality; 
         
 					Response.ContentType = "image/jpeg";  
-					this.QRCodeBarcode1.GetBitmapImageForBinaryStream().Save(Response.OutputStream, Array.Find(cod, c => c.MimeType == "image/jpeg"), p); 
+					this.QRCodeBarcode1.GetBitmapImageForBinaryStream().Save(Response.OutputStream, Array.Find(ICI, codec => codec.MimeType == "image/jpeg"), EP_JPG); 
 				}
-				else if(F.Equals("1bmp") || F.Equals("1BMP"))
+				else if(IMGtype.Equals("1bmp") || IMGtype.Equals("1BMP"))
 				{
 					this.QRCodeBarcode1.OneBitPerPixelImage=true; 
 					System.IO.MemoryStream ms=new System.IO.MemoryStream(); 
-					Bitmap b=this.QRCodeBarcode1.GetBitmapImageForBinaryStream(); 
+					Bitmap barimage=this.QRCodeBarcode1.GetBitmapImageForBinaryStream(); 
 
 					Response.ContentType = "image/bmp";  
 
-					b.Save(ms, System.Drawing.Imaging.ImageFormat.Bmp); 
+					barimage.Save(ms, System.Drawing.Imaging.ImageFormat.Bmp); 
 					ms.WriteTo(Response.OutputStream); 
 				}
 				else

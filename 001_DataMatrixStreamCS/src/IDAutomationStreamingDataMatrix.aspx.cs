@@ -641,7 +641,7 @@ namespace DataMatrixStreamCS
 					//create a memory stream to hold the image for conversion to a 1 bit per pixel image
 					MemoryStream stream1 = new MemoryStream();
 
-					//make sure the return image is a bitmap
+					//get the control's one bit per pixel image itself
 					Bitmap barimage = this.DataMatrixBarcode1.GetBitmapImageForBinaryStream();
 
 					//Set the response type to a .bmp file
@@ -700,7 +700,7 @@ namespace DataMatrixStreamCS
 					//create a memory stream to hold the image for conversion to a 1 bit per pixel image
 					MemoryStream stream1 = new MemoryStream();
 
-					//make sure the return image is a bitmap
+					//get the control's one bit per pixel image itself
 					Bitmap barimage = this.DataMatrixBarcode1.GetBitmapImageForBinaryStream();
 
 					//Set the response type to a .bmp file
